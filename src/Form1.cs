@@ -813,6 +813,7 @@ namespace AlbumArtFinder
 				System.Net.WebRequest webreq = System.Net.WebRequest.Create(URL);
 				System.Net.WebResponse webres = webreq.GetResponse();
 				Image img = Image.FromStream(webres.GetResponseStream());
+				webres.Close();
 				// An image one pixel wide is treated as no image; the picture box is cleared and
 				// false is returned so the caller tries another size.
 				if ( img.Width > 1 )
@@ -949,7 +950,8 @@ namespace AlbumArtFinder
 			
 			// The shown image is saved to a temporary JPEG because AddArtworkFromFile takes a file
 			// path; the file is deleted after every track has been updated.
-			pictureBox1.Image.Save(imageFile, System.Drawing.Imaging.ImageFormat.Jpeg );
+			using ( System.IO.Stream imageStream = System.IO.File.Create(imageFile) )
+				pictureBox1.Image.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg );
 			foreach ( IITFileOrCDTrack t in m_MyAlbumMap[this.albumBox.SelectedItem.ToString()] )
 			{
 				// Tracks that already have artwork are skipped, so applying the same album twice
@@ -998,6 +1000,7 @@ namespace AlbumArtFinder
 
 		private void CreateBxFile() 
 		{
+			DoesBxFileExist();	// creates the folder that bx.dat goes in
 			string file = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 		file += "\\Torrarex Lorrato\\AlbumArtFinder\\bx.dat";
 			System.IO.File.CreateText(file);
