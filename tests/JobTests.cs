@@ -80,8 +80,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Paper Kites");
+				w.LoadAllAndPick("Paper Kites");
 				Assert.Equal(new[] { "(no img) Thread", "(no img) Crosswind", "(no img) Tailspin" }, w.Items("trackBox"));
 				Assert.Equal("Mira Vale", w.Text("Artist"));
 				Assert.Equal("Paper Kites", w.Text("Keywords"));
@@ -97,8 +96,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Blue Harbor");
+				w.LoadAllAndPick("Blue Harbor");
 				Assert.Equal("1", w.Text("labelResults"));
 				w.WaitForTimer();
 				w.Get<TextBox>("Artist").Text = "mira vale";
@@ -114,8 +112,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Blue Harbor");
+				w.LoadAllAndPick("Blue Harbor");
 				w.WaitForTimer();
 				Assert.False(w.Get<Button>("ButtonNext").Enabled);
 				w.Get<TextBox>("Keywords").Text = "";
@@ -147,8 +144,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Blue Harbor");
+				w.LoadAllAndPick("Blue Harbor");
 				w.Select("listBox1", "Blue Harbor");
 				Assert.EndsWith("/images/large.jpg", w.Text("LargeURL"));
 				Assert.EndsWith("/images/medium.jpg", w.Text("MediumURL"));
@@ -162,8 +158,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Paper Kites");
+				w.LoadAllAndPick("Paper Kites");
 				w.Select("listBox1", "Paper Kites");
 				Window.Raise(w.Get<TextBox>("SmallURL"), "OnDoubleClick", EventArgs.Empty);
 				Assert.Equal(75, w.ImageWidth);
@@ -179,8 +174,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Night Trains");
+				w.LoadAllAndPick("Night Trains");
 				Assert.Equal(new[] { "Platform Nine", "(no img) Sleeper Car", "(no img) Last Stop" }, w.Items("trackBox"));
 				w.Select("listBox1", "Night Trains");
 				w.Click("buttonApplyImage");
@@ -208,8 +202,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Paper Kites");
+				w.LoadAllAndPick("Paper Kites");
 				return Enumerable.Range(0, 3).Select(i =>
 				{
 					// Showing Folder.jpg again enables the Apply button.

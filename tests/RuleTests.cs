@@ -27,8 +27,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Unknown Album");
+				w.LoadAllAndPick("Unknown Album");
 				Assert.Equal(new[] { "(no img) Demo Sketch" }, w.Items("trackBox"));
 				Assert.Equal("", w.Text("Keywords"));
 				Assert.Equal(new[] { "Paper Kites", "Kites and Kestrels" }, w.Items("listBox1"));
@@ -42,8 +41,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Night Trains");
+				w.LoadAllAndPick("Night Trains");
 				w.Select("listBox1", "Night Trains");
 				Assert.EndsWith("/images/pixel.gif", w.Text("LargeURL"));
 				Assert.Equal(160, w.ImageWidth);
@@ -55,8 +53,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				w.Click("buttonLoadAll");
-				w.Select("albumBox", "Paper Kites");
+				w.LoadAllAndPick("Paper Kites");
 				w.WaitForTimer();
 				w.Get<TextBox>("Keywords").Text = "Paper Tigers";
 				w.Click("button1");

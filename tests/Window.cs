@@ -63,6 +63,12 @@ namespace AlbumArtFinder.Tests
 			Pump(0);
 		}
 
+		public void LoadAllAndPick(string album)
+		{
+			Click("buttonLoadAll");
+			Select("albumBox", album);
+		}
+
 		/// <summary>Waits out timerSearchTimeout, which re-enables the search buttons.</summary>
 		public void WaitForTimer()
 		{
