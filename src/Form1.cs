@@ -732,6 +732,7 @@ namespace AlbumArtFinder
 			artist.type     = "lite";
 			// The page number goes in as text; ButtonPrev and ButtonNext change only artist.page
 			// and call DoSearch directly, reusing the artist and keyword fields set here.
+			page = 1;
 			artist.page     = page.ToString();
 		}
 
@@ -977,9 +978,9 @@ namespace AlbumArtFinder
 					if ( !DoesBxFileExist() )
 					{
 						bShownAboutBox = true;
-						CreateBxFile();
 
 						Form aboutbox = new AlbumArtFinder.AboutBox();
+						CreateBxFile();
 						aboutbox.ShowDialog();
 					}
 

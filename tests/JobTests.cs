@@ -130,6 +130,10 @@ namespace AlbumArtFinder.Tests
 				w.Click("ButtonPrev");
 				Assert.Equal("2", w.Text("labelPage"));
 				Assert.Equal("Fog Signals", w.Items("listBox1")[0]);
+				// A new search starts again on page 1.
+				w.Select("albumBox", "Night Trains");
+				Assert.Equal(new[] { "Night Trains" }, w.Items("listBox1"));
+				Assert.Equal(new[] { "1", "1", "1" }, new[] { w.Text("labelResults"), w.Text("labelPage"), w.Text("labelPages") });
 			}
 		}
 
@@ -191,14 +195,14 @@ namespace AlbumArtFinder.Tests
 				File.Delete(Window.BxDat);
 			using ( RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Torrarex Lorrato\\AlbumArtFinder") )
 				key.SetValue("ApplyCount", 18);
-			Assert.Equal(new[] { 0, 1, 0 }, ApplyThrice());
+			Assert.Equal(new[] { "", "About AlbumArtFinder", "" }, ApplyThrice());
 			Assert.True(File.Exists(Window.BxDat));
 
 			// A later run does not show it again once bx.dat exists.
-			Assert.Equal(new[] { 0, 0, 0 }, ApplyThrice());
+			Assert.Equal(new[] { "", "", "" }, ApplyThrice());
 		}
 
-		private static int[] ApplyThrice()
+		private static string[] ApplyThrice()
 		{
 			using ( Window w = new Window() )
 			{
@@ -207,7 +211,7 @@ namespace AlbumArtFinder.Tests
 				{
 					// Showing Folder.jpg again enables the Apply button.
 					Window.Raise(w.Get<TextBox>("textBoxFile"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-					return Window.Dialogs(() => w.Click("buttonApplyImage"), box => box.Text).Count;
+					return string.Join(" ", Window.Dialogs(() => w.Click("buttonApplyImage"), box => box.Text));
 				}).ToArray();
 			}
 		}
