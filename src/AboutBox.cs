@@ -59,6 +59,7 @@ namespace AlbumArtFinder
 					StreamReader sr = new StreamReader("FAQ.rtf");
 					Stream sm = sr.BaseStream;
 					this.richTextBoxAbout.LoadFile(sm, RichTextBoxStreamType.RichText);
+					sr.Close();
 					this.buttonShowFAQ.Text="Show About";
 					this.Text="AlbumArtFinder FAQ";
 					// Marks the help page as shown, so the next button click switches back to the

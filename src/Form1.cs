@@ -110,10 +110,11 @@ namespace AlbumArtFinder
 			// starting at 0 would request an item that is not in the collection.
 			for ( int i=1; i<=tracks.Count; i++ )
 			{
-				IITFileOrCDTrack track  = (IITFileOrCDTrack) tracks[i];
-				// A track whose Location is null is counted as a problem and never added to the
-				// map, so it does not appear in any album and never gets artwork from this tool.
-				if ( track.Location == null )
+				IITFileOrCDTrack track  = tracks[i] as IITFileOrCDTrack;
+				// A track that is no file or CD track (a radio stream), or whose Location is null,
+				// is counted as a problem and never added to the map, so it does not appear in any
+				// album and never gets artwork from this tool.
+				if ( track == null || track.Location == null )
 				{
 					problemTracks++;
 					labelProblemTracks.Text = problemTracks.ToString();
@@ -811,12 +812,25 @@ namespace AlbumArtFinder
 			// move on to the next size.
 			if ( URL != "" )
 			{
-				System.Net.WebRequest webreq = System.Net.WebRequest.Create(URL);
-				System.Net.WebResponse webres = webreq.GetResponse();
-				Image img = Image.FromStream(webres.GetResponseStream());
-				webres.Close();
-				// An image one pixel wide is treated as no image; the picture box is cleared and
-				// false is returned so the caller tries another size.
+				Image img;
+				try
+				{
+					System.Net.WebRequest webreq = System.Net.WebRequest.Create(URL);
+					System.Net.WebResponse webres = webreq.GetResponse();
+					img = Image.FromStream(webres.GetResponseStream());
+					webres.Close();
+				}
+				catch
+				{
+					// A path still being typed, a failed request or a response that is no image
+					// leaves the shown picture as it is; false lets the caller try another size.
+					return false;
+				}
+				// The shown picture is replaced or cleared below, so it is released here.
+				if ( pictureBox1.Image != null )
+					pictureBox1.Image.Dispose();
+				// An image one pixel wide is treated as no image; the picture box is cleared, Apply
+				// is disabled and false is returned so the caller tries another size.
 				if ( img.Width > 1 )
 				{
 				
@@ -826,7 +840,9 @@ namespace AlbumArtFinder
 				}
 				else
 				{
+					img.Dispose();
 					pictureBox1.Image = null;
+					buttonApplyImage.Enabled = false;
 				}
 			}
 			return false;

@@ -15,7 +15,7 @@ namespace AlbumArtFinder.Tests
 		{
 			using ( Window w = new Window() )
 			{
-				Assert.Equal("11", w.Text("tracksLabel"));
+				Assert.Equal("12", w.Text("tracksLabel"));
 			}
 		}
 
@@ -27,8 +27,9 @@ namespace AlbumArtFinder.Tests
 				w.Click("buttonLoadAll");
 				Assert.Equal(new[] { "Blue Harbor", "Night Trains", "Paper Kites", "Unknown Album" }, w.Items("albumBox"));
 				Assert.Equal("4", w.Text("albumsLabel"));
-				Assert.Equal("11", w.Text("totalTracksLoadedLabel"));
-				Assert.Equal("1", w.Text("labelProblemTracks"));
+				// The radio stream, which is no file track, counts as a problem like the track without a location.
+				Assert.Equal("12", w.Text("totalTracksLoadedLabel"));
+				Assert.Equal("2", w.Text("labelProblemTracks"));
 			}
 		}
 
@@ -170,6 +171,13 @@ namespace AlbumArtFinder.Tests
 				Assert.Equal(160, w.ImageWidth);
 				Window.Raise(w.Get<TextBox>("textBoxFile"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
 				Assert.Equal(200, w.ImageWidth);
+
+				// A path being typed, or a URL that fails, leaves the shown image.
+				w.Get<TextBox>("textBoxFile").Text = "C";
+				w.Get<TextBox>("SmallURL").Text += ".missing";
+				Window.Raise(w.Get<TextBox>("SmallURL"), "OnDoubleClick", EventArgs.Empty);
+				Assert.Equal(200, w.ImageWidth);
+				Assert.True(w.Get<Button>("buttonApplyImage").Enabled);
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,6 +46,10 @@ namespace AlbumArtFinder.Tests
 				w.Select("listBox1", "Night Trains");
 				Assert.EndsWith("/images/pixel.gif", w.Text("LargeURL"));
 				Assert.Equal(160, w.ImageWidth);
+				// Picking the one-pixel image clears the picture and turns Apply off.
+				Window.Raise(w.Get<TextBox>("LargeURL"), "OnDoubleClick", EventArgs.Empty);
+				Assert.Equal(0, w.ImageWidth);
+				Assert.False(w.Get<Button>("buttonApplyImage").Enabled);
 			}
 		}
 

@@ -1,7 +1,8 @@
 // Stands in for iTunes' COM library (iTunesLib), which needs iTunes on Windows. It holds only
 // what AlbumArtFinder calls, and reads its library from the tab-separated text file named by the
 // ITUNES_LIBRARY environment variable, one track a line: name, artist, album, location, and
-// whether it has artwork (yes or no). Artwork added during a run is kept in memory.
+// whether it has artwork (yes or no). A location that starts with http:// makes a URL track (a
+// radio stream), which is no IITFileOrCDTrack. Artwork added during a run is kept in memory.
 using System;
 using System.Collections;
 using System.IO;
@@ -10,7 +11,8 @@ namespace iTunesLib
 {
 	public enum ITTrackKind
 	{
-		ITTrackKindFile = 1
+		ITTrackKindFile = 1,
+		ITTrackKindURL = 3
 	}
 
 	public interface IiTunes
@@ -63,8 +65,10 @@ namespace iTunesLib
 			foreach ( string line in File.ReadAllLines(library) )
 			{
 				string[] f = line.Split('\t');
-				if ( f.Length == 5 )
-					tracks.Add(new Track(f[0], f[1], f[2] == "" ? null : f[2], f[3] == "" ? null : Path.Combine(folder, f[3]), f[4] == "yes"));
+				if ( f.Length == 5 && f[3].StartsWith("http://") )
+					tracks.Add(new Track(f[0], f[1], f[2] == "" ? null : f[2], f[3], f[4] == "yes"));
+				else if ( f.Length == 5 )
+					tracks.Add(new FileTrack(f[0], f[1], f[2] == "" ? null : f[2], f[3] == "" ? null : Path.Combine(folder, f[3]), f[4] == "yes"));
 			}
 		}
 
@@ -74,7 +78,7 @@ namespace iTunesLib
 		public IITTrack this[int index] { get { return (IITTrack)tracks[index - 1]; } }
 	}
 
-	public class Track : IITFileOrCDTrack, IITArtworkCollection
+	public class Track : IITTrack, IITArtworkCollection
 	{
 		private string name, artist, album, location;
 		private ArrayList artwork = new ArrayList();
@@ -93,7 +97,7 @@ namespace iTunesLib
 		public string Artist { get { return artist; } }
 		public string Album { get { return album; } }
 		public string Location { get { return location; } }
-		public ITTrackKind Kind { get { return ITTrackKind.ITTrackKindFile; } }
+		public virtual ITTrackKind Kind { get { return ITTrackKind.ITTrackKindURL; } }
 		public IITArtworkCollection Artwork { get { return this; } }
 		public int Count { get { return artwork.Count; } }
 		public object this[int index] { get { return index <= artwork.Count ? artwork[index - 1] : null; } }
@@ -102,5 +106,14 @@ namespace iTunesLib
 		{
 			artwork.Add(File.ReadAllBytes(filePath));
 		}
+	}
+
+	public class FileTrack : Track, IITFileOrCDTrack
+	{
+		public FileTrack(string name, string artist, string album, string location, bool hasArtwork) : base(name, artist, album, location, hasArtwork)
+		{
+		}
+
+		public override ITTrackKind Kind { get { return ITTrackKind.ITTrackKindFile; } }
 	}
 }
