@@ -1070,7 +1070,7 @@ namespace AlbumArtFinder
 			this.buttonLoadImagesMissing.Enabled = false;
 			if ( this.m_MyAlbumMap != null )
 				this.m_MyAlbumMap.Clear();
-			CreateAlbumMap(false);
+			CreateAlbumMap(loadAll);
 			PopulateAlbumsListbox();
 			this.albumsLabel.Text = m_MyAlbumMap.Count.ToString();
 			this.buttonLoadAll.Enabled = true;
@@ -1084,7 +1084,7 @@ namespace AlbumArtFinder
 			this.buttonLoadImagesMissing.Enabled = false;
 			if ( this.m_MyAlbumMap != null )
 				this.m_MyAlbumMap.Clear();
-			CreateAlbumMap(true);
+			CreateAlbumMap(loadOnlyMissingImages);
 			PopulateAlbumsListbox();
 			this.albumsLabel.Text = m_MyAlbumMap.Count.ToString();
 			this.buttonLoadAll.Enabled = true;
