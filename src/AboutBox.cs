@@ -57,8 +57,7 @@ namespace AlbumArtFinder
 					// The path is relative to the current working directory, not the executable's
 					// folder.
 					StreamReader sr = new StreamReader("FAQ.rtf");
-					Stream sm = sr.BaseStream;
-					this.richTextBoxAbout.LoadFile(sm, RichTextBoxStreamType.RichText);
+					this.richTextBoxAbout.LoadFile(sr.BaseStream, RichTextBoxStreamType.RichText);
 					sr.Close();
 					this.buttonShowFAQ.Text="Show About";
 					this.Text="AlbumArtFinder FAQ";

@@ -91,9 +91,7 @@ namespace AlbumArtFinder
 				// are 1-based, so an empty collection yields null here rather than an item.
 				return ( track.Artwork.Count > 0 );
 			}
-			IITArtworkCollection tmp = track.Artwork;
-
-			if (tmp[1] != null) return true;
+			if (track.Artwork[1] != null) return true;
 			return false;
 		}
 
