@@ -23,7 +23,7 @@ namespace AlbumArtFinder
 			//
 			InitializeComponent();
 
-			// Opens on the help file when the static check passes, falling back to the about text
+			// Opens on the help file once bx.dat exists, falling back to the about text
 			// if the file cannot be read.
 			if (Form1.DoesBxFileExist())
 			{
