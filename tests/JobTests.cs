@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AlbumArtFinder.Tests
 {
-	/// <summary>One test a job of ../shared/JOBS.md, on the sample library in stubs/.</summary>
+	/// <summary>One test for each task the program does, on the sample library in stubs/.</summary>
 	public class JobTests
 	{
 		[Fact]
